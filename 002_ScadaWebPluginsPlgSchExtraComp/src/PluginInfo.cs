@@ -9,6 +9,11 @@ namespace Scada.Web.Plugins.PlgSchExtraComp
     internal partial class PluginInfo : Scada.LibraryInfo
     {
         /// <summary>
+        /// The plugin code.
+        /// </summary>
+        private const string PluginCode = "PlgSchExtraComp";
+
+        /// <summary>
         /// Gets the plugin code.
         /// </summary>
         public override string Code

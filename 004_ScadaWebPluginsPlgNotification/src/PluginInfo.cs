@@ -11,6 +11,11 @@ namespace Scada.Web.Plugins.PlgNotification;
 class PluginInfo : LibraryInfo
 {
     /// <summary>
+    /// The plugin code.
+    /// </summary>
+    private const string PluginCode = "PlgNotification";
+
+    /// <summary>
     /// Gets the plugin code.
     /// </summary>
     public override string Code => PluginCode;

@@ -8,7 +8,6 @@ namespace Scada.Tests
     /// <summary>
     /// Tests the plugin views as the host reads them.
     /// </summary>
-    [Collection(nameof(Locale))]
     public class PluginViewTests
     {
         [Theory]

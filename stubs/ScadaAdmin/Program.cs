@@ -1,5 +1,8 @@
 // Stand-in for the host administrator application: loads a part's view and does the host's part.
 using System.Reflection;
+using Scada.Comm.Config;
+using Scada.Comm.Devices;
+using Scada.Data.Models;
 using Scada.Lang;
 using Scada.Web.Plugins;
 
@@ -12,7 +15,7 @@ namespace Scada.Admin
     internal static class Program
     {
         /// <summary>
-        /// Usage: ScadaAdmin [-lang CULTURE] [-config DIR] CODE
+        /// Usage: ScadaAdmin [-lang CULTURE] [-config DIR] CODE [DEVNUM [props]]
         /// </summary>
         [STAThread]
         private static int Main(string[] args)
@@ -23,7 +26,7 @@ namespace Scada.Admin
 
             if (argList.Count == 0)
             {
-                Console.WriteLine("Usage: ScadaAdmin [-lang CULTURE] [-config DIR] CODE");
+                Console.WriteLine("Usage: ScadaAdmin [-lang CULTURE] [-config DIR] CODE [DEVNUM [props]]");
                 return 2;
             }
 
@@ -43,7 +46,34 @@ namespace Scada.Admin
                     LangDir = WithSeparator(Path.Combine(AppContext.BaseDirectory, "Lang"))
                 };
                 view.LoadDictionaries();
-                PrintView(view);
+
+                if (argList.Count == 1)
+                {
+                    PrintView(view);
+                    return 0;
+                }
+
+                if (view is not DriverView driverView || !int.TryParse(argList[1], out int deviceNum))
+                {
+                    Console.WriteLine($"{argList[0]} has no device {argList[1]}.");
+                    return 1;
+                }
+
+                DeviceView deviceView = driverView.CreateDeviceView(new LineConfig(), new DeviceConfig { DeviceNum = deviceNum });
+                deviceView.ConfigDataset = new ConfigDataset();
+
+                if (argList.Count > 2 && argList[2] == "props")
+                {
+                    if (deviceView.CanShowProperties)
+                        Console.WriteLine("Device configuration changed: " + deviceView.ShowProperties());
+                    else
+                        Console.WriteLine("The device has no properties to show.");
+                }
+                else
+                {
+                    PrintDevice(deviceView);
+                }
+
                 return 0;
             }
             catch (Exception ex)
@@ -102,10 +132,38 @@ namespace Scada.Admin
                 Console.WriteLine("Name: " + pluginView.Info.Name);
                 Console.WriteLine("Description: " + pluginView.Info.Descr);
             }
+            else if (view is DriverView driverView)
+            {
+                Console.WriteLine("Name: " + driverView.Name);
+                Console.WriteLine("Description: " + driverView.Descr);
+            }
 
             Console.WriteLine(view.RequireRegistration ?
                 $"Registration is required for product {view.ProductCode}." :
                 "Registration is not required.");
+        }
+
+        /// <summary>
+        /// Prints the polling options and the channel prototypes of the device.
+        /// </summary>
+        private static void PrintDevice(DeviceView deviceView)
+        {
+            if (deviceView.GetPollingOptions() is PollingOptions pollingOptions)
+                Console.WriteLine($"Polling options: timeout {pollingOptions.Timeout} ms, delay {pollingOptions.Delay} ms");
+
+            ICollection<CnlPrototype> cnlPrototypes = deviceView.GetCnlPrototypes();
+
+            if (cnlPrototypes == null || cnlPrototypes.Count == 0)
+            {
+                Console.WriteLine("The device gives no channel prototypes.");
+                return;
+            }
+
+            foreach (CnlPrototype cnl in cnlPrototypes)
+            {
+                Console.WriteLine($"Channel: {cnl.Name}; active {cnl.Active}; type {cnl.CnlTypeID}; tag {cnl.TagCode}; " +
+                    $"format {cnl.FormatCode}; quantity {cnl.QuantityCode}; events {cnl.EventMask}; archives {cnl.ArchiveMask}");
+            }
         }
     }
 }

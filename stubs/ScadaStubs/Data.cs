@@ -46,3 +46,55 @@ namespace Scada.Data.Models
     {
     }
 }
+
+namespace Scada.Data.Entities
+{
+    /// <summary>
+    /// Represents the event mask of a channel, one bit a flag.
+    /// <para>Представляет маску событий канала.</para>
+    /// </summary>
+    public class EventMask
+    {
+        /// <summary>
+        /// Gets or sets a value indicating whether events are enabled.
+        /// </summary>
+        public bool Enabled { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether a change of data raises an event.
+        /// </summary>
+        public bool DataChange { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether a change of status raises an event.
+        /// </summary>
+        public bool StatusChange { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether a command raises an event.
+        /// </summary>
+        public bool Command { get; set; }
+
+        /// <summary>
+        /// Gets the mask value.
+        /// </summary>
+        public int Value => (Enabled ? 1 : 0) | (DataChange ? 2 : 0) | (StatusChange ? 4 : 0) | (Command ? 8 : 0);
+    }
+
+    /// <summary>
+    /// Represents the archive mask of a channel, one bit an archive.
+    /// <para>Представляет маску архивов канала.</para>
+    /// </summary>
+    public class ArchiveMask
+    {
+        /// <summary>
+        /// Gets or sets a value indicating whether the current data archive is used.
+        /// </summary>
+        public bool Current { get; set; }
+
+        /// <summary>
+        /// Gets the mask value.
+        /// </summary>
+        public int Value => Current ? 1 : 0;
+    }
+}

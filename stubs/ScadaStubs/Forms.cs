@@ -17,6 +17,70 @@ namespace Scada.Forms
         {
             MessageBox.Show(text, CommonPhrases.ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+
+        /// <summary>
+        /// Shows the error message made of the format and its arguments.
+        /// </summary>
+        public static void ShowError(string format, params object[] args)
+        {
+            ShowError(string.Format(format, args));
+        }
+
+        /// <summary>
+        /// Shows the information message.
+        /// </summary>
+        public static void ShowInfo(string text)
+        {
+            MessageBox.Show(text, CommonPhrases.InfoCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// Sets the filter of the file dialog.
+        /// </summary>
+        public static void SetFilter(FileDialog fileDialog, string filter)
+        {
+            fileDialog.Filter = filter;
+        }
+    }
+
+    /// <summary>
+    /// Translates forms and controls from a dictionary whose phrase keys are control names.
+    /// <para>Переводит формы и элементы управления по словарю, ключи фраз которого - имена элементов.</para>
+    /// </summary>
+    public static class FormTranslator
+    {
+        /// <summary>
+        /// Sets the text of the control and of its descendants that have a phrase.
+        /// </summary>
+        public static void Translate(Control control, string dictKey)
+        {
+            Dictionary<string, string> phrases = Lang.Locale.GetDictionary(dictKey).Phrases;
+
+            void TranslateControl(Control c)
+            {
+                if (phrases.TryGetValue(c.Name, out string phrase))
+                    c.Text = phrase;
+
+                foreach (Control child in c.Controls)
+                {
+                    TranslateControl(child);
+                }
+            }
+
+            TranslateControl(control);
+        }
+    }
+
+    /// <summary>
+    /// Provides data for the event of a changed object.
+    /// <para>Предоставляет данные для события изменения объекта.</para>
+    /// </summary>
+    public class ObjectChangedEventArgs(object changedObject) : EventArgs
+    {
+        /// <summary>
+        /// Gets the changed object.
+        /// </summary>
+        public object ChangedObject => changedObject;
     }
 
     /// <summary>

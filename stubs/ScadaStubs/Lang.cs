@@ -98,3 +98,20 @@ namespace Scada.Lang
         public string this[string key] => Phrases.TryGetValue(key, out string phrase) ? phrase : $"[{key}]";
     }
 }
+
+namespace Scada.Comm.Lang
+{
+    /// <summary>
+    /// Provides the phrases of the communication application.
+    /// <para>Предоставляет фразы приложения связи.</para>
+    /// </summary>
+    public static class CommPhrases
+    {
+        /// <summary>
+        /// Gets the question whether to save the device configuration.
+        /// </summary>
+        public static string SaveDeviceConfigConfirm => Scada.Lang.Locale.IsRussian ?
+            "Конфигурация устройства была изменена. Сохранить изменения?" :
+            "The device configuration has been changed. Save changes?";
+    }
+}

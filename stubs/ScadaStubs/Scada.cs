@@ -107,6 +107,26 @@ namespace Scada
         /// Gets the caption of an error.
         /// </summary>
         public static string ErrorCaption => Lang.Locale.IsRussian ? "Ошибка" : "Error";
+
+        /// <summary>
+        /// Gets the caption of information.
+        /// </summary>
+        public static string InfoCaption => Lang.Locale.IsRussian ? "Информация" : "Information";
+
+        /// <summary>
+        /// Gets the filter of XML files for file dialogs.
+        /// </summary>
+        public static string XmlFileFilter => Lang.Locale.IsRussian ?
+            "Файлы XML (*.xml)|*.xml|Все файлы (*.*)|*.*" :
+            "XML Files (*.xml)|*.xml|All Files (*.*)|*.*";
+    }
+
+    /// <summary>
+    /// Represents an exception of the system.
+    /// <para>Представляет исключение системы.</para>
+    /// </summary>
+    public class ScadaException(string message) : Exception(message)
+    {
     }
 
     /// <summary>
@@ -130,6 +150,29 @@ namespace Scada
             byte[] plain = Encoding.UTF8.GetBytes(s);
             byte[] cipher = aes.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length);
             return BitConverter.ToString([.. aes.IV, .. cipher]).Replace("-", "");
+        }
+
+        /// <summary>
+        /// Writes the numbers in ascending order, a run of consecutive numbers as FIRST-LAST.
+        /// </summary>
+        public static string ToRangeString(IEnumerable<int> values)
+        {
+            List<string> ranges = [];
+            int[] sorted = values.Distinct().OrderBy(v => v).ToArray();
+
+            for (int i = 0; i < sorted.Length; i++)
+            {
+                int first = sorted[i];
+
+                while (i + 1 < sorted.Length && sorted[i + 1] == sorted[i] + 1)
+                {
+                    i++;
+                }
+
+                ranges.Add(first == sorted[i] ? first.ToString() : $"{first}-{sorted[i]}");
+            }
+
+            return string.Join(", ", ranges);
         }
 
         /// <summary>

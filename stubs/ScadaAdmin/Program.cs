@@ -45,6 +45,7 @@ namespace Scada.Admin
                     ConfigDir = WithSeparator(Path.GetFullPath(configDir)),
                     LangDir = WithSeparator(Path.Combine(AppContext.BaseDirectory, "Lang"))
                 };
+                Directory.CreateDirectory(view.AppDirs.ConfigDir);
                 view.LoadDictionaries();
 
                 if (argList.Count == 1)

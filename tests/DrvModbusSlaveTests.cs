@@ -226,6 +226,7 @@ namespace Scada.Tests
             Assert.Equal(["Pump", "Flow", "Spare", "ReadTime", "WriteTime"], cnls.Select(c => c.TagCode));
             Assert.Equal(["Pump", "Flow", "Spare", "Read time", "Write time"], cnls.Select(c => c.Name));
             Assert.Equal([true, true, false, true, true], cnls.Select(c => c.Active));
+            Assert.Equal([2, 2, 2, 1, 1], cnls.Select(c => c.CnlTypeID));
             Assert.Equal(["OffOn", null, null, "DateTime", "DateTime"], cnls.Select(c => c.FormatCode));
             Assert.Equal(new Data.Entities.EventMask { Enabled = true, DataChange = true, Command = true }.Value, cnls[0].EventMask);
             Assert.Equal(new Data.Entities.EventMask { Enabled = true, StatusChange = true, Command = true }.Value, cnls[1].EventMask);

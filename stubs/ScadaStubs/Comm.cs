@@ -168,9 +168,9 @@ namespace Scada.Comm.Devices
         public string Name { get; set; } = "";
 
         /// <summary>
-        /// Gets or sets the channel type ID.
+        /// Gets or sets the channel type ID, an input channel (1) unless set.
         /// </summary>
-        public int CnlTypeID { get; set; }
+        public int CnlTypeID { get; set; } = 1;
 
         /// <summary>
         /// Gets or sets the tag code.

@@ -87,11 +87,8 @@ namespace Scada.Comm.Drivers.DrvMaxMessenger.View
         /// </summary>
         public override ToolStripItem[] GetAddButtons()
         {
-            ToolStripMenuItem addChatToolStripMenuItem =
-                new(DriverPhrases.AddChatButton, Resources.chat);
-
             return [
-                addChatToolStripMenuItem
+                new ToolStripMenuItem(DriverPhrases.AddChatButton, Resources.chat)
             ];
         }
 
@@ -162,7 +159,7 @@ namespace Scada.Comm.Drivers.DrvMaxMessenger.View
         {
             // Only list nodes switch images with expansion; an empty string leaves other nodes
             // unchanged.
-            if (treeNode?.Tag is IList list)
+            if (treeNode?.Tag is IList)
             {
                 return treeNode.IsExpanded ? ImageKey.FolderOpen : ImageKey.FolderClosed;
             }

@@ -2,6 +2,7 @@ using Scada.Comm.Config;
 using Scada.Comm.Devices;
 using Scada.Comm.Drivers.DrvModbusSlave.Config;
 using Scada.Comm.Drivers.DrvModbusSlave.View.Forms;
+using Scada.Data.Const;
 using Scada.Data.Entities;
 using Scada.Data.Models;
 
@@ -89,7 +90,7 @@ internal class DevModbusSlaveView : DeviceView
                 {
                     Active = elemGroup.Active,
                     Name = elem.Name,
-                    CnlTypeID = 2,
+                    CnlTypeID = CnlTypeID.InputOutput,
                     TagCode = elem.TagCode,
                     FormatCode = isStatus ? "OffOn" : null,
                     EventMask = eventMask
